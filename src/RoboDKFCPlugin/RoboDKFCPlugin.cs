@@ -49,8 +49,7 @@ namespace RoboDKFCPlugin {
             fc.CommandBars.DeleteButton("RoboDK", "Auto_Setup");
             fc.CommandBars.DeleteButton("RoboDK", "Load_Part");
             fc.CommandBars.DeleteButton("RoboDK", "Load_NC_Program");
-            // This name lacks the trailing "s" used by the button created in OnConnect.
-            fc.CommandBars.DeleteButton("RoboDK", "Generate_Robot_Program");
+            fc.CommandBars.DeleteButton("RoboDK", "Generate_Robot_Programs");
 
             fc.CommandBars.DeleteButton("RoboDK", "Settings");
             fc.CommandBars.DeleteButton("RoboDK", "About");
@@ -102,9 +101,9 @@ namespace RoboDKFCPlugin {
         //! Load the currently opened part in FeatureCAM into the current RoboDK station
         public static void Load_Part()
         {
-            // The result is ignored here, so if connecting fails the export still runs and RDK may
-            // be null in importModelToRoboDK.
-            check_RoboDKAPI();
+            if (!check_RoboDKAPI())
+                return;
+
             exportModelFromFeatureCAM();
             importModelToRoboDK();
         }
@@ -112,7 +111,9 @@ namespace RoboDKFCPlugin {
         //! Load the NC code from FeatureCAM into the current RoboDK station
         public static void Load_NC_Program()
         {
-            check_RoboDKAPI();
+            if (!check_RoboDKAPI())
+                return;
+
             exportNCCode();
             importNCCodeRoboDK();
         }

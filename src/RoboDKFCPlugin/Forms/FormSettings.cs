@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Diagnostics;
 using System.Collections.Generic;
-using RoboDK.API;
 using RoboDKInventorAddIn.Forms;
 
 
