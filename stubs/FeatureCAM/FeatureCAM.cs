@@ -113,7 +113,7 @@ namespace FeatureCAM
     {
         private readonly Application application;
 
-        public FMDocument(Application application, string part_file)
+        internal FMDocument(Application application, string part_file)
         {
             this.application = application;
             Name = Path.GetFileName(part_file);

@@ -121,13 +121,13 @@ public class RoboDK
         }
         if (command == "MAKEPROGS")
         {
-            List<Item> programs = value.Length == 0 ? getItemList(ITEM_TYPE_PROGRAM) : new List<Item> { UpdateProgram(value) };
-            foreach (Item program in programs.Where(program => program.Valid()))
+            List<Item> programs = (value.Length == 0 ? getItemList(ITEM_TYPE_PROGRAM) : new List<Item> { UpdateProgram(value) }).Where(program => program.Valid()).ToList();
+            foreach (Item program in programs)
             {
                 program.generated = true;
                 Console.WriteLine("RoboDK: generated the robot program of " + program);
             }
-            return string.Join(",", programs.Where(program => program.Valid()).Select(program => program.name));
+            return string.Join(",", programs.Select(program => program.name));
         }
         settings[command] = value;
         return "OK";

@@ -6,8 +6,6 @@ namespace RoboDKFCPlugin.Tests
 {
     public class ButtonTests
     {
-        const string TEMPLATE_ROBOT = "Fanuc robot";
-
         [Fact]
         public void Connect_PutsTheSixButtons_DisconnectRemovesThemAndWritesTheIni()
         {
@@ -59,7 +57,7 @@ namespace RoboDKFCPlugin.Tests
         {
             using (var run = new Run("UpdateLevel=" + level + "\n"))
             {
-                run.Station("station Cell\n    frame Base\n        robot " + TEMPLATE_ROBOT + "\n");
+                run.Station("station Cell\n    frame Base\n        robot Arm\n");
                 RoboDKFCPlugin.Load_NC_Program();
 
                 Assert.Contains(done, run.Output);
@@ -86,7 +84,7 @@ namespace RoboDKFCPlugin.Tests
         {
             using (var run = new Run("", "Face Mill 1\nPocket 2: no tool fits\n"))
             {
-                run.Station("station Cell\n    frame Base\n        robot " + TEMPLATE_ROBOT + "\n");
+                run.Station("station Cell\n    frame Base\n        robot Arm\n");
                 var messages = Run.Press(RoboDKFCPlugin.Load_NC_Program);
 
                 Assert.Equal(new[] { "Cannot export data to RoboDK: there are errors in the document and nc code cannot be generated." }, messages);
