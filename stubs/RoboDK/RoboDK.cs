@@ -296,7 +296,7 @@ public class RoboDK
 
         public override string ToString()
         {
-            return TYPE_NAMES[type] + " \"" + name + "\"";
+            return type == 0 ? "an invalid item" : TYPE_NAMES[type] + " \"" + name + "\"";
         }
 
         internal Item Add(string name, int type)
