@@ -127,7 +127,8 @@ namespace FeatureCAM
         public void Export(string path, tagFMImportType type)
         {
             List<string> start = Section("IGES export of " + Name + " by the FeatureCAM stand-in", 'S');
-            List<string> global = Section(string.Format("1H,,1H;,{0}H{1},{2}H{3};", Name.Length, Name, Path.GetFileName(path).Length, Path.GetFileName(path)), 'G');
+            string file = Path.GetFileName(path);
+            List<string> global = Section(string.Format("1H,,1H;,{0}H{1},{2}H{3};", Name.Length, Name, file.Length, file), 'G');
             string counts = string.Format("S{0:D7}G{1:D7}D0000000P0000000", start.Count, global.Count);
             File.WriteAllLines(path, start.Concat(global).Concat(Section(counts, 'T')));
         }
@@ -150,14 +151,15 @@ namespace FeatureCAM
         /// <summary>
         /// Writes the NC code of the operations through the mill post into folder and hands back
         /// the file names as a 1-based array, as COM hands them. An APT post writes an .apt file.
-        /// The second, third, fourth and sixth arguments are accepted and not read.
+        /// The arguments between folder and the results are accepted and not read.
         /// </summary>
         public void SaveNC2(string folder, object setups, object file_names, bool single_file, tagFMSaveNCFileType file_type, bool overwrite, out string nc_code, out int nNcFile, out object nc_file_names, out int status, out object errors, out int nMessages, out object messages)
         {
             FMPostOptions post = application.PostOptionsMill;
             bool apt = Path.GetFileName(post.CncFileName).StartsWith("APT", StringComparison.OrdinalIgnoreCase);
-            string path = Path.Combine(folder, Path.GetFileNameWithoutExtension(Name) + (apt ? ".apt" : ".nc"));
-            var code = new List<string> { "PARTNO/" + Path.GetFileNameWithoutExtension(Name), post.inch_output ? "UNITS/INCHES" : "UNITS/MM" };
+            string part = Path.GetFileNameWithoutExtension(Name);
+            string path = Path.Combine(folder, part + (apt ? ".apt" : ".nc"));
+            var code = new List<string> { "PARTNO/" + part, post.inch_output ? "UNITS/INCHES" : "UNITS/MM" };
             code.AddRange(Operations.Select(operation => "PPRINT/OPERATION " + operation.name));
             code.Add("FINI");
             File.WriteAllLines(path, code);

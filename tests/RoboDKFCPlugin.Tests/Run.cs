@@ -42,10 +42,10 @@ namespace RoboDKFCPlugin.Tests
             if (ini != null)
             {
                 File.Delete(IniPath);
-            }
-            if (ini != null && ini.Length > 0)
-            {
-                File.WriteAllText(IniPath, "[RoboDK-FeatureCAM Plug-In Settings]\n" + ini);
+                if (ini.Length > 0)
+                {
+                    File.WriteAllText(IniPath, "[RoboDK-FeatureCAM Plug-In Settings]\n" + ini);
+                }
             }
             Host = new FeatureCAM.Application(Write("Bracket.txt", part));
             RoboDKFCPlugin.Application = Host;
