@@ -85,7 +85,7 @@ public class RoboDK
     //! The first item of that name (any name when empty) and type in the active station.
     public Item getItem(string name, int type)
     {
-        return active_station.Tree().FirstOrDefault(item => item.type == type && (name.Length == 0 || item.name == name)) ?? new Item(null, 0, null);
+        return active_station.Tree().FirstOrDefault(item => item.type == type && (name.Length == 0 || item.name == name)) ?? NoItem();
     }
 
     public List<Item> getItemList(int type)
@@ -138,8 +138,7 @@ public class RoboDK
     {
         if (!File.Exists(filename))
         {
-            Console.WriteLine("RoboDK: file not found: " + filename);
-            return new Item(null, 0, null);
+            return NotFound(filename);
         }
         string extension = Path.GetExtension(filename).ToLowerInvariant();
         if (extension == ".rdk")
@@ -189,8 +188,7 @@ public class RoboDK
     {
         if (!File.Exists(filename))
         {
-            Console.WriteLine("RoboDK: file not found: " + filename);
-            return new Item(null, 0, null);
+            return NotFound(filename);
         }
         var parents = new List<Item>();
         foreach (string line in File.ReadAllLines(filename).Where(line => line.Trim().Length > 0 && !line.StartsWith("#")))
@@ -209,6 +207,19 @@ public class RoboDK
             }
         }
         return active_station;
+    }
+
+    //! An item that was not found: not valid.
+    private static Item NoItem()
+    {
+        return new Item(null, 0, null);
+    }
+
+    //! Says that a file is missing and gives an invalid item.
+    private static Item NotFound(string filename)
+    {
+        Console.WriteLine("RoboDK: file not found: " + filename);
+        return NoItem();
     }
 
     private static string InstallFolder()
@@ -275,12 +286,12 @@ public class RoboDK
         //! The frame a robot hangs under.
         public Item getLink(int type_linked)
         {
-            return type == ITEM_TYPE_ROBOT && type_linked == ITEM_TYPE_FRAME && parent.type == ITEM_TYPE_FRAME ? parent : new Item(null, 0, null);
+            return type == ITEM_TYPE_ROBOT && type_linked == ITEM_TYPE_FRAME && parent.type == ITEM_TYPE_FRAME ? parent : NoItem();
         }
 
         public Item Parent()
         {
-            return parent ?? new Item(null, 0, null);
+            return parent ?? NoItem();
         }
 
         public void setPose(Mat pose)
