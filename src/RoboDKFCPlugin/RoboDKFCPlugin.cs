@@ -71,10 +71,6 @@ namespace RoboDKFCPlugin {
         //! Automatic Option: exports the part and the NC code from FeatureCAM and sets up the RoboDK station with them.
         public static void Auto_Setup()
         {
-            // This first call does nothing with its result; the second call below is the one that
-            // decides. When the connection is already made, the call only repeats the settings
-            // check.
-            check_RoboDKAPI();
             if (!check_RoboDKAPI())
                 return;
 
@@ -262,12 +258,13 @@ namespace RoboDKFCPlugin {
             // Use the 5-axis APT post for the mill output
             string cncFilePath = fc.PostOptionsMill.CncFileName;
             // The mill post is set to the APT CL post, so the NC output is APT that RoboDK can
-            // read. The original file name is kept in cncFilePath but never restored.
+            // read. The original file name is kept in cncFilePath and restored after the save.
             fc.PostOptionsMill.SetCNCFileName(Path.Combine(Application.InstallPath, "Posts", "Mill", "5-Axis", "APT-CL-mill5x.cnc"));
 
 
             fmDoc.SimToolpath(false);
             fmDoc.SaveNC2(Path.GetTempPath(), null, null, false, tagFMSaveNCFileType.eNCFT_NCCode, true, out nc_code, out nNcFile, out op.nc_file_names, out status, out errors, out nMessages, out messages);
+            fc.PostOptionsMill.SetCNCFileName(cncFilePath);
 
             // The command is sent after the NC save, so it applies to the next import in this
             // station, not to the file just written.

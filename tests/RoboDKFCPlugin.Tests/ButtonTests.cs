@@ -58,8 +58,10 @@ namespace RoboDKFCPlugin.Tests
             using (var run = new Run("UpdateLevel=" + level + "\n"))
             {
                 run.Station("station Cell\n    frame Base\n        robot Arm\n");
+                run.Host.PostOptionsMill.SetCNCFileName("fanuc.cnc");
                 RoboDKFCPlugin.Load_NC_Program();
 
+                Assert.Equal("fanuc.cnc", run.Host.PostOptionsMill.CncFileName);
                 Assert.Contains(done, run.Output);
                 Assert.DoesNotContain(not_done, run.Output);
                 Assert.True(run.RDK.getItem("Bracket", RoboDK.ITEM_TYPE_PROGRAM).Valid());
