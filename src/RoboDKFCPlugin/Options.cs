@@ -168,11 +168,11 @@ namespace RoboDKFCPlugin
             this.NameTool = this.ReadValueString("NameTool", this.NameTool);
             this.NameProgram = this.ReadValueString("NameProgram", this.NameProgram);
 
-            // The document name is used only when the file holds no object name. An empty hint
-            // falls back to "AIPart".
-            if (this.NameObject.Length == 0 && name_hint != null)
+            // The document name is used only when the file holds no object name. An empty or
+            // missing hint falls back to "AIPart".
+            if (this.NameObject.Length == 0)
             {
-                this.NameObject = name_hint;
+                this.NameObject = name_hint ?? "";
                 if (this.NameObject.Length == 0)
                 {
                     this.NameObject = "AIPart";

@@ -249,7 +249,10 @@ namespace RoboDKFCPlugin {
             }
 
             // Metric output is forced for mill, turn and wire posts so the exported coordinates
-            // come out in millimetres.
+            // come out in millimetres. The user's units are kept here and restored after the save.
+            bool millInchUnits = fc.PostOptionsMill.IsInchOutputUnits;
+            bool turnInchUnits = fc.PostOptionsTurn.IsInchOutputUnits;
+            bool wireInchUnits = fc.PostOptionsWire.IsInchOutputUnits;
             fc.PostOptionsMill.SetIsInchOutputUnits(false);
             fc.PostOptionsTurn.SetIsInchOutputUnits(false);
             fc.PostOptionsWire.SetIsInchOutputUnits(false);
@@ -265,6 +268,9 @@ namespace RoboDKFCPlugin {
             fmDoc.SimToolpath(false);
             fmDoc.SaveNC2(Path.GetTempPath(), null, null, false, tagFMSaveNCFileType.eNCFT_NCCode, true, out nc_code, out nNcFile, out op.nc_file_names, out status, out errors, out nMessages, out messages);
             fc.PostOptionsMill.SetCNCFileName(cncFilePath);
+            fc.PostOptionsMill.SetIsInchOutputUnits(millInchUnits);
+            fc.PostOptionsTurn.SetIsInchOutputUnits(turnInchUnits);
+            fc.PostOptionsWire.SetIsInchOutputUnits(wireInchUnits);
 
             // The command is sent after the NC save, so it applies to the next import in this
             // station, not to the file just written.

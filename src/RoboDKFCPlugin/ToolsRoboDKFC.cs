@@ -138,8 +138,8 @@ namespace RoboDKFCPlugin
         /// </summary>
         public static RoboDK new_RoboDK(Options opt, ref string message)
         {
-            // Returns null with the message set when the install is missing or the connection
-            // fails. Every caller shows that message and stops.
+            // Returns null with the message set when the install is missing, the settings are
+            // missing or the connection fails. Every caller shows that message and stops.
             if (!RoboDK.RoboDKInstallFound())
             {
                 message = "RoboDK install not found. Download and install RoboDK from RoboDK's website (https://robodk.com/download)";
@@ -149,7 +149,8 @@ namespace RoboDKFCPlugin
 
             if (opt == null)
             {
-                System.Windows.Forms.MessageBox.Show("Error loading plugin settings");
+                message = "Error loading plugin settings";
+                return null;
             }
 
             string stArgs = opt.RDK_ARGS;

@@ -83,13 +83,13 @@ namespace FeatureCAM
     /// </summary>
     public class FMPostOptions
     {
-        internal bool inch_output = true;
+        public bool IsInchOutputUnits { get; private set; } = true;
 
         public string CncFileName { get; private set; } = "";
 
         public void SetIsInchOutputUnits(bool inch)
         {
-            inch_output = inch;
+            IsInchOutputUnits = inch;
         }
 
         public void SetCNCFileName(string cnc_file)
@@ -159,7 +159,7 @@ namespace FeatureCAM
             bool apt = Path.GetFileName(post.CncFileName).StartsWith("APT", StringComparison.OrdinalIgnoreCase);
             string part = Path.GetFileNameWithoutExtension(Name);
             string path = Path.Combine(folder, part + (apt ? ".apt" : ".nc"));
-            var code = new List<string> { "PARTNO/" + part, post.inch_output ? "UNITS/INCHES" : "UNITS/MM" };
+            var code = new List<string> { "PARTNO/" + part, post.IsInchOutputUnits ? "UNITS/INCHES" : "UNITS/MM" };
             code.AddRange(Operations.Select(operation => "PPRINT/OPERATION " + operation.name));
             code.Add("FINI");
             File.WriteAllLines(path, code);

@@ -62,6 +62,8 @@ namespace RoboDKFCPlugin.Tests
                 RoboDKFCPlugin.Load_NC_Program();
 
                 Assert.Equal("fanuc.cnc", run.Host.PostOptionsMill.CncFileName);
+                Assert.True(run.Host.PostOptionsMill.IsInchOutputUnits && run.Host.PostOptionsTurn.IsInchOutputUnits && run.Host.PostOptionsWire.IsInchOutputUnits);
+                Assert.Contains("UNITS/MM", File.ReadAllLines(Path.Combine(Path.GetTempPath(), "Bracket.apt")));
                 Assert.Contains(done, run.Output);
                 Assert.DoesNotContain(not_done, run.Output);
                 Assert.True(run.RDK.getItem("Bracket", RoboDK.ITEM_TYPE_PROGRAM).Valid());

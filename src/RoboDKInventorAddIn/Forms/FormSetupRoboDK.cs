@@ -181,7 +181,10 @@ namespace RoboDKInventorAddIn.Forms
 
         private void ListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            open_selected_view();
+            if (open_selected_view())
+            {
+                Close();
+            }
         }
 
         private void btnEmptyProject_Click(object sender, EventArgs e)
