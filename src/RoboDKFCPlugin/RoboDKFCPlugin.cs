@@ -34,14 +34,14 @@ namespace RoboDKFCPlugin {
         public static void OnConnect(Object obj, tagFMAddInFlags flags)
         {
             // Create a RoboDK command bar button using the Menu.CommandBar collection.
-            string dummy = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "FeatureCamToRoboDK" + "/Icons");
-            fc.CommandBars.CreateCustomButton("RoboDK", "Auto_Setup", Path.Combine(dummy, "AutoSetup_16.bmp"), Path.Combine(dummy, "AutoSetup_24.bmp"));
-            fc.CommandBars.CreateCustomButton("RoboDK", "Load_Part", Path.Combine(dummy, "LoadPart_16.bmp"), Path.Combine(dummy, "LoadPart_24.bmp"));
-            fc.CommandBars.CreateCustomButton("RoboDK", "Load_NC_Program", Path.Combine(dummy, "LoadCAM_16.bmp"), Path.Combine(dummy, "LoadCAM_24.bmp"));
-            fc.CommandBars.CreateCustomButton("RoboDK", "Generate_Robot_Programs", Path.Combine(dummy, "postprocessor_16.bmp"), Path.Combine(dummy, "postprocessor_24.bmp"));
-            fc.CommandBars.CreateCustomButton("RoboDK", "Settings", Path.Combine(dummy, "Settings_16.bmp"), Path.Combine(dummy, "Settings_24.bmp"));
+            string iconFolder = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "FeatureCamToRoboDK" + "/Icons");
+            fc.CommandBars.CreateCustomButton("RoboDK", "Auto_Setup", Path.Combine(iconFolder, "AutoSetup_16.bmp"), Path.Combine(iconFolder, "AutoSetup_24.bmp"));
+            fc.CommandBars.CreateCustomButton("RoboDK", "Load_Part", Path.Combine(iconFolder, "LoadPart_16.bmp"), Path.Combine(iconFolder, "LoadPart_24.bmp"));
+            fc.CommandBars.CreateCustomButton("RoboDK", "Load_NC_Program", Path.Combine(iconFolder, "LoadCAM_16.bmp"), Path.Combine(iconFolder, "LoadCAM_24.bmp"));
+            fc.CommandBars.CreateCustomButton("RoboDK", "Generate_Robot_Programs", Path.Combine(iconFolder, "postprocessor_16.bmp"), Path.Combine(iconFolder, "postprocessor_24.bmp"));
+            fc.CommandBars.CreateCustomButton("RoboDK", "Settings", Path.Combine(iconFolder, "Settings_16.bmp"), Path.Combine(iconFolder, "Settings_24.bmp"));
             // The About button reuses the Auto_Setup icons.
-            fc.CommandBars.CreateCustomButton("RoboDK", "About", Path.Combine(dummy, "AutoSetup_16.bmp"), Path.Combine(dummy, "AutoSetup_24.bmp"));
+            fc.CommandBars.CreateCustomButton("RoboDK", "About", Path.Combine(iconFolder, "AutoSetup_16.bmp"), Path.Combine(iconFolder, "AutoSetup_24.bmp"));
         }
 
         public static void OnDisConnect(tagFMAddInFlags flags)
@@ -135,18 +135,18 @@ namespace RoboDKFCPlugin {
         //! Export the model from FeatureCAM to the temporary folder as an IGES file
         private static bool exportModelFromFeatureCAM()
         {
-            string tmpFolderPath = System.IO.Path.GetTempPath();
+            string modelFilePath = System.IO.Path.GetTempPath();
             string docName = System.IO.Path.GetFileNameWithoutExtension(fc.ActiveDocument.Name);
-            tmpFolderPath = System.IO.Path.Combine(tmpFolderPath, docName);
+            modelFilePath = System.IO.Path.Combine(modelFilePath, docName);
             // The file is named after the document only, so with "Part1" it becomes
             // "<temp>\Part1.igs" and each export overwrites the previous file of the same name.
-            tmpFolderPath += ".igs";
+            modelFilePath += ".igs";
 
-            ((FeatureCAM.FMDocument)fc.ActiveDocument).Export(tmpFolderPath, tagFMImportType.eIT_Iges);
+            ((FeatureCAM.FMDocument)fc.ActiveDocument).Export(modelFilePath, tagFMImportType.eIT_Iges);
 
             // The import reads its path from this field, so the export has to run first; otherwise
             // the import uses the previous part's file or null.
-            op.model_file_name = tmpFolderPath;
+            op.model_file_name = modelFilePath;
 
             // This always returns false whether or not the export worked, and callers ignore the
             // result, so a failed export still leads straight into the import step.
