@@ -153,8 +153,7 @@ namespace RoboDKFCPlugin
                 return null;
             }
 
-            string stArgs = opt.RDK_ARGS;
-            RoboDK rdk = new RoboDK("localhost", false, opt.RDK_COM, stArgs, "");
+            RoboDK rdk = new RoboDK("localhost", false, opt.RDK_COM, opt.RDK_ARGS, "");
 
             if (!rdk.Connected())
             {
